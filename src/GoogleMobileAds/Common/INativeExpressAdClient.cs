@@ -1,0 +1,27 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	/// <summary>
+	/// Same lifecycle as IBannerClient, for a native express view.
+	/// </summary>
+	internal interface INativeExpressAdClient
+	{
+		event EventHandler<EventArgs> OnAdLoaded;
+		event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+		event EventHandler<EventArgs> OnAdOpening;
+		event EventHandler<EventArgs> OnAdClosed;
+		event EventHandler<EventArgs> OnAdLeavingApplication;
+
+		void CreateNativeExpressAdView(string adUnitId, AdSize adSize, AdPosition position);
+
+		void LoadAd(AdRequest request);
+
+		void ShowNativeExpressAdView();
+
+		void HideNativeExpressAdView();
+
+		void DestroyNativeExpressAdView();
+	}
+}
