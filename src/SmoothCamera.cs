@@ -8,7 +8,7 @@ public class SmoothCamera : MonoBehaviour {
     public float minimumHeight;
     Vector3 positionVelocity;
 
-    void fixedUpdate()
+    void FixedUpdate()
     {
         // The offset runs along target.forward, so a negative distanceBack places the camera
         // behind the target.
