@@ -37,27 +37,10 @@ namespace UnityEngine
 		// Eases current toward target like a critically damped spring that takes about smoothTime.
 		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
 		{
-			float dt = Time.deltaTime;
-			smoothTime = Math.Max(0.0001f, smoothTime);
-			float omega = 2f / smoothTime;
-			float k = omega * dt;
-			float decay = 1f / (1f + k + 0.48f * k * k + 0.235f * k * k * k);
-			Vector3 change = current - target;
-			Vector3 temp = (currentVelocity + change * omega) * dt;
-			currentVelocity = (currentVelocity - temp * omega) * decay;
-			Vector3 output = target + (change + temp) * decay;
-			// Never overshoot the target.
-			if (Dot(target - current, output - target) > 0f)
-			{
-				output = target;
-				currentVelocity = (output - target) / Math.Max(dt, 1e-6f);
-			}
-			return output;
-		}
-
-		internal static float Dot(Vector3 a, Vector3 b)
-		{
-			return a.x * b.x + a.y * b.y + a.z * b.z;
+			return new Vector3(
+				Mathf.SmoothDamp(current.x, target.x, ref currentVelocity.x, smoothTime),
+				Mathf.SmoothDamp(current.y, target.y, ref currentVelocity.y, smoothTime),
+				Mathf.SmoothDamp(current.z, target.z, ref currentVelocity.z, smoothTime));
 		}
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }

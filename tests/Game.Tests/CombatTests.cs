@@ -13,16 +13,6 @@ public class CombatTests
     static Rect MissileButton { get { return new Rect(Screen.width / 1.18f, Screen.height / 1.55f, Screen.width / 8, Screen.height / 6); } }
     static Rect Next { get { return new Rect(Screen.width / 3, Screen.height / 1.7f, Screen.width / 3.1f, Screen.height / 8); } }
 
-    static GameObject Level(string name)
-    {
-        CarSelection.carcount = 0;
-        CarOnTriggerDestroy.gameOver = false;
-        Play.Scene(name, Scenes.Level);
-        Play.All<StartTimer>().Single().countdown = 1000f;
-        Engine.Frame();
-        return GameObject.FindGameObjectWithTag("Car");
-    }
-
     static EnemyController Controller { get { return Play.All<EnemyController>().Single(); } }
     static GameObject Laser { get { return Play.All<Firing>().Single().laserPrefab.gameObject; } }
     static GameObject Missile { get { return Play.All<Firing>().Single().missilePrefab.gameObject; } }
@@ -51,7 +41,7 @@ public class CombatTests
     [Fact]
     public void BulletsButtonFiresALaserABulletUntilTheBarIsEmpty()
     {
-        Level("Level1");
+        Play.Level("Level1", true);
         Play.Hold(Bullets, true);
         Play.Frames(30);
         Play.Hold(Bullets, false);
@@ -79,7 +69,7 @@ public class CombatTests
     [Fact]
     public void MissilesStopAtZeroAndFireAgainAfterAPickup()
     {
-        GameObject car = Level("Level1");
+        GameObject car = Play.Level("Level1", true);
         Play.Click(MissileButton);
         Assert.Single(Play.Named("Missile(Clone)"));
         Assert.Equal(19, UIMissile.missileCount);
@@ -101,7 +91,7 @@ public class CombatTests
     [Fact]
     public void LaserMissileAndCarDestroyAnEnemyForPointsButTheCarTriggerForNothing()
     {
-        GameObject car = Level("Level1");
+        GameObject car = Play.Level("Level1", true);
         GameObject prefab = Controller.enemy2Prefab;
         foreach (GameObject hitter in new[] { Laser, Missile })
         {
@@ -129,7 +119,7 @@ public class CombatTests
         int[] missileIn20 = { 12, 10, 7, 5, 3, 0 }, healthIn20 = { 4, 4, 3, 2, 1, 0 };
         for (int level = 0; level < scenes.Length; level++)
         {
-            Level(scenes[level]);
+            Play.Level(scenes[level], true);
             UnityEngine.Random.InitState(level);
             int missiles = 0, health = 0, kills = 300;
             for (int i = 0; i < kills; i++)
@@ -152,7 +142,7 @@ public class CombatTests
     [Fact]
     public void DamageDestroysTheCarAtZeroAndRetryReloadsTheLevel()
     {
-        GameObject car = Level("Level1");
+        GameObject car = Play.Level("Level1", true);
         Hit(EnemyLaser, car);
         Assert.Equal(99f, UIHealthBar.currentHealthBar);
         Hit(Part("EnemyTrigger"), car);
@@ -179,10 +169,10 @@ public class CombatTests
     {
         for (int n = 1; n <= 5; n++)
         {
-            Hit(EnemyLaser, Level("Level" + n));
+            Hit(EnemyLaser, Play.Level("Level" + n, true));
             Assert.Equal(100f - n, UIHealthBar.currentHealthBar);
         }
-        GameObject car = Level("Arena");
+        GameObject car = Play.Level("Arena", true);
         Hit(EnemyLaser, car);
         Assert.Equal(100f, UIHealthBar.currentHealthBar);
         Hit(Part("EnemyTrigger"), car);
@@ -195,7 +185,7 @@ public class CombatTests
         int[] numbers = { 2, 5, 6, 7, 8 };
         for (int n = 0; n < 5; n++)
         {
-            GameObject car = Level(levels[n]);
+            GameObject car = Play.Level(levels[n], true);
             UIHealthBar.currentHealthBar = 1f;
             Hit(EnemyLaser, car);
             Play.Click(new Rect(Screen.width / 2.9f, Screen.height / 1.7f, Screen.width / 3.2f, Screen.height / 8.5f));
@@ -207,7 +197,7 @@ public class CombatTests
     [Fact]
     public void BossFallsToLasersAndMissilesAndNextSavesAndLoadsTheNextLevel()
     {
-        Level("Level1");
+        Play.Level("Level1", true);
         GameObject boss = Boss();
         Hit(Laser, boss);
         Assert.Equal(98f, UIBossHealth.currentHealthBar);
@@ -235,11 +225,11 @@ public class CombatTests
         float[] cost = { 2f, 1.5f, 0.9f, 0.5f, 0.2f };
         for (int n = 0; n < 5; n++)
         {
-            Level(levels[n]);
+            Play.Level(levels[n], true);
             Hit(Laser, Boss());
             Assert.Equal(100f - cost[n], UIBossHealth.currentHealthBar, 4);
         }
-        Level("Arena");
+        Play.Level("Arena", true);
         GameObject boss = Boss();
         Hit(Laser, boss);
         Assert.Equal(100f, UIBossHealth.currentHealthBar);
@@ -252,7 +242,7 @@ public class CombatTests
     {
         for (int n = 1; n <= 4; n++)
         {
-            Level("Level" + n);
+            Play.Level("Level" + n, true);
             UIBossHealth.currentHealthBar = 0.1f;
             Hit(Laser, Boss());
             Play.Click(Next);
@@ -265,7 +255,7 @@ public class CombatTests
     [Fact]
     public void Level5ShowsComingSoonAndOkGoesBackToLevel1()
     {
-        Level("Level5");
+        Play.Level("Level5", true);
         UIBossHealth.currentHealthBar = 0.1f;
         Hit(Laser, Boss());
         Play.Click(Next);
@@ -281,7 +271,7 @@ public class CombatTests
     [Fact]
     public void PickupsRestoreHealthAndAmmoAndVanish()
     {
-        GameObject car = Level("Level1");
+        GameObject car = Play.Level("Level1", true);
         UIHealthBar.currentHealthBar = 50f;
         Hit(EnemyController.healthPrefab, car);
         Assert.Equal(75f, UIHealthBar.currentHealthBar);
@@ -302,7 +292,7 @@ public class CombatTests
     [Fact]
     public void PickupsStopAtTheirCaps()
     {
-        GameObject car = Level("Level1");
+        GameObject car = Play.Level("Level1", true);
         UIHealthBar.currentHealthBar = 90f;
         UIHealthBar.currentBulletBar = 98f;
         UIMissile.missileCount = 20;

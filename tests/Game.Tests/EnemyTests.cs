@@ -6,17 +6,10 @@ using Xunit;
 
 public class EnemyTests
 {
-    static GameObject Level()
-    {
-        CarSelection.carcount = 0;
-        Play.Scene("Level1", Scenes.Level);
-        return GameObject.FindGameObjectWithTag("Car");
-    }
-
     [Fact]
     public void EnemiesSpawnAheadOnlyAfterTheStartAndThrustForward()
     {
-        GameObject car = Level();
+        GameObject car = Play.Level("Level1", false);
         Play.Seconds(2.9f);
         Assert.False(StartTimer.raceStart);
         Assert.Empty(Play.All<OnTriggerDestroy>());
@@ -42,7 +35,7 @@ public class EnemyTests
     [Fact]
     public void BossComesAfterAbout154SecondsWithTheCarStoppedAndSteersAgainstIt()
     {
-        GameObject car = Level();
+        GameObject car = Play.Level("Level1", false);
         Play.Seconds(3.02f);
         Assert.True(StartTimer.raceStart);
         Play.Seconds(151f, 0.1f);

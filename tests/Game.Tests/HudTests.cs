@@ -5,18 +5,10 @@ using Xunit;
 
 public class HudTests
 {
-    static void Level()
-    {
-        CarSelection.carcount = 0;
-        Play.Scene("Level1", Scenes.Level);
-        Play.All<StartTimer>().Single().countdown = 1000f;
-        Engine.Frame();
-    }
-
     [Fact]
     public void BarsAreAsWideAsTheValuesAndTheCountsAreDrawn()
     {
-        Level();
+        Play.Level("Level1", true);
         UIHealthBar.currentHealthBar = 50f;
         UIHealthBar.currentBulletBar = 25f;
         UIBossHealth.currentHealthBar = 40f;
@@ -33,7 +25,7 @@ public class HudTests
     [Fact]
     public void PauseStopsAndRestartsGameTimeAndDoesNothingDisabled()
     {
-        Level();
+        Play.Level("Level1", true);
         Rect button = new Rect(Screen.width / 45f, Screen.height / 45f, Screen.width / 14f, Screen.height / 8f);
         Play.Click(button);
         Assert.Equal(0f, Time.timeScale);

@@ -20,6 +20,21 @@ static class Play
         Engine.LoadLevel(name);
     }
 
+    // A level as the example builds it, with the first car; a held countdown keeps the race and the
+    // enemies from starting. Returns the car.
+    public static GameObject Level(string name, bool holdCountdown)
+    {
+        CarSelection.carcount = 0;
+        CarOnTriggerDestroy.gameOver = false;
+        Scene(name, Scenes.Level);
+        if (holdCountdown)
+        {
+            All<StartTimer>().Single().countdown = 1000f;
+            Engine.Frame();
+        }
+        return GameObject.FindGameObjectWithTag("Car");
+    }
+
     public static void Seconds(float seconds, float dt = 0.02f)
     {
         for (float t = 0f; t < seconds - 1e-4f; t += dt)

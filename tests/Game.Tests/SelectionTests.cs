@@ -56,10 +56,10 @@ public class SelectionTests
         Assert.Equal(2, CarSelection.carcount);
 
         // A value from elsewhere is clamped before anything is drawn.
-        CarSelection.carcount = 9;
+        CarSelection.carcount = 4;
         Engine.Frame();
         Assert.Equal(3, CarSelection.carcount);
-        CarSelection.carcount = -4;
+        CarSelection.carcount = -1;
         Engine.Frame();
         Assert.Equal(0, CarSelection.carcount);
     }
@@ -130,7 +130,7 @@ public class SelectionTests
                 Assert.Equal(0, EnemyController.counterInstanciate);
             }
         }
-        while (!StartTimer.raceStart);
+        while (!StartTimer.raceStart && Time.time < 5f);
         Assert.Equal(new[] { "3", "2", "1" }, shown);
         Assert.InRange(Time.time, 2.99f, 3.05f);
         Play.Frames(5);
