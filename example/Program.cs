@@ -41,8 +41,9 @@ public static class Program
 
     static void Play(string level)
     {
-        float start = Time.time, nextReport = 10f, raceStart = -1f;
+        float start = Time.time, nextReport = 10f;
         bool bossSeen = false;
+        string shown = null;
         GameObject car = GameObject.FindGameObjectWithTag("Car");
         Console.WriteLine(level + ": car " + car.name + " spawned for carcount " + CarSelection.carcount);
         float nextMissile = 0f, nextShot = 0f;
@@ -51,19 +52,15 @@ public static class Program
             if (!StartTimer.raceStart)
             {
                 Frame();
+                var countdown = GUI.drawn.FirstOrDefault(d => d.kind == "Label" && d.position.x == Screen.width / 2.1f);
                 if (StartTimer.raceStart)
                 {
-                    raceStart = Time.time - start;
-                    Console.WriteLine(string.Format("{0,6:0.0} s: race started; car speed before it {1:0.0}", raceStart, HoverMotor.speed));
+                    Console.WriteLine(string.Format("{0,6:0.0} s: race started; car speed before it {1:0.0}", Time.time - start, HoverMotor.speed));
                 }
-                else if (GUI.drawn.Any(d => d.kind == "Label" && d.position.x > Screen.width / 2.2f && d.position.x < Screen.width / 2f))
+                else if (countdown != null && countdown.content != shown)
                 {
-                    string seconds = GUI.drawn.First(d => d.kind == "Label" && d.position.x > Screen.width / 2.2f && d.position.x < Screen.width / 2f).content;
-                    if (Time.time - start < 0.03f || seconds != lastCount)
-                    {
-                        Console.WriteLine(string.Format("{0,6:0.0} s: countdown shows {1}", Time.time - start, seconds));
-                    }
-                    lastCount = seconds;
+                    shown = countdown.content;
+                    Console.WriteLine(string.Format("{0,6:0.0} s: countdown shows {1}", Time.time - start, shown));
                 }
                 continue;
             }
@@ -122,8 +119,6 @@ public static class Program
         }
         Console.WriteLine("240 s of game time passed with no end screen");
     }
-
-    static string lastCount;
 
     static void End(string level, float at)
     {

@@ -164,20 +164,8 @@ public static class Scenes
         return Engine.Prefab(boss);
     }
 
-    public static GameObject Pickup<T>(string name) where T : Component, new()
+    static GameObject Pickup(GameObject pickup)
     {
-        var pickup = new GameObject(name);
-        pickup.AddComponent<T>();
-        var health = pickup.GetComponent<HealthCollection>();
-        if (health != null)
-        {
-            health.healthCollisionSound = Engine.Prefab(new GameObject("HealthSound"));
-        }
-        var ammo = pickup.GetComponent<MissileCollection>();
-        if (ammo != null)
-        {
-            ammo.missileCollisionSound = Engine.Prefab(new GameObject("MissileSound"));
-        }
         Box(pickup, new Vector3(3f, 3f, 3f), true);
         return Engine.Prefab(pickup);
     }
@@ -229,8 +217,12 @@ public static class Scenes
         enemies.enemy2Prefab = Enemy(2, 0f, 20);
         enemies.enemy3Prefab = Enemy(3, 8f, 30);
         enemies.enemyBossPrefab = Boss();
-        enemies.missileCollectionPrefab = Pickup<MissileCollection>("MissilePickup");
-        enemies.healthCollectionPrefab = Pickup<HealthCollection>("HealthPickup");
+        var ammo = new GameObject("MissilePickup");
+        ammo.AddComponent<MissileCollection>().missileCollisionSound = Engine.Prefab(new GameObject("MissileSound"));
+        enemies.missileCollectionPrefab = Pickup(ammo);
+        var health = new GameObject("HealthPickup");
+        health.AddComponent<HealthCollection>().healthCollisionSound = Engine.Prefab(new GameObject("HealthSound"));
+        enemies.healthCollectionPrefab = Pickup(health);
 
         var ui = new GameObject("UI");
         var bars = ui.AddComponent<UIHealthBar>();

@@ -5,6 +5,5 @@ namespace GoogleMobileAds.Api
 {
 	public class AdFailedToLoadEventArgs : EventArgs
 	{
-		public string Message;
 	}
 }

@@ -5,15 +5,11 @@ namespace GoogleMobileAds.Api
 	public class BannerView
 	{
 		public readonly string adUnitId;
-		public readonly AdSize adSize;
-		public readonly AdPosition position;
 		public bool loaded, shown;
 
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position)
 		{
 			this.adUnitId = adUnitId;
-			this.adSize = adSize;
-			this.position = position;
 		}
 
 		public void LoadAd(AdRequest request)

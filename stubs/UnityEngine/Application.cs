@@ -9,8 +9,7 @@ namespace UnityEngine
 		public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
 
 		public static void LoadLevel(string name) { Engine.pendingLoad = name; }
-		public static void LoadLevel(int index) { Engine.pendingLoad = Engine.buildOrder[index]; }
 		public static void LoadLevelAsync(string levelName) { LoadLevel(levelName); }
-		public static void LoadLevelAsync(int index) { LoadLevel(index); }
+		public static void LoadLevelAsync(int index) { LoadLevel(Engine.buildOrder[index]); }
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's KeyCode (the Unity engine cannot run here): the members that are used.
 namespace UnityEngine
 {
-	public enum KeyCode { None = 0, Escape = 27 }
+	public enum KeyCode { Escape = 27 }
 }

@@ -8,17 +8,11 @@ namespace UnityEngine
 		public float drag;
 		public bool useGravity = true;
 		public Vector3 velocity;
-		Vector3 acceleration, velocityChange;
+		Vector3 acceleration;
 
 		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
 		{
-			switch (mode)
-			{
-				case ForceMode.Force: acceleration += force / mass; break;
-				case ForceMode.Acceleration: acceleration += force; break;
-				case ForceMode.Impulse: velocityChange += force / mass; break;
-				case ForceMode.VelocityChange: velocityChange += force; break;
-			}
+			acceleration += mode == ForceMode.Force ? force / mass : force;
 		}
 
 		// A force along the body's own axes.
@@ -29,11 +23,10 @@ namespace UnityEngine
 
 		internal void Integrate(float dt)
 		{
-			velocity += velocityChange + (acceleration + (useGravity ? Physics.gravity : Vector3.zero)) * dt;
+			velocity += (acceleration + (useGravity ? Physics.gravity : Vector3.zero)) * dt;
 			velocity *= Mathf.Clamp01(1f - drag * dt);
 			transform.position = transform.position + velocity * dt;
 			acceleration = Vector3.zero;
-			velocityChange = Vector3.zero;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's ScaleMode (the Unity engine cannot run here): the members that are used.
 namespace UnityEngine
 {
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum ScaleMode { StretchToFill, ScaleToFit }
 }
