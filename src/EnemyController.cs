@@ -372,8 +372,8 @@ public class EnemyController : MonoBehaviour
             if (smallEnemy1Position.y < Player1.transform.position.y)
             {
                
-                // Drift is -2 below the car, 2 above it, 0 level with it. The first test in all
-                // three blocks reads smallEnemy1Position.
+                // Drift is -2 below the car, 2 above it, 0 level with it, each kind measured from
+                // where its latest enemy was spawned.
                 speed = -2;
             }
 
@@ -392,7 +392,7 @@ public class EnemyController : MonoBehaviour
 
             // Enemy2 bot Move
             //If enemy bot is below the car
-            if (smallEnemy1Position.y < Player1.transform.position.y)
+            if (smallEnemy2Position.y < Player1.transform.position.y)
             {
 
                 speed2 = -2;
@@ -413,7 +413,7 @@ public class EnemyController : MonoBehaviour
 
             //Enemy3 bot Move
             //If enemy bot is below the car
-            if (smallEnemy1Position.y < Player1.transform.position.y)
+            if (smallEnemy3Position.y < Player1.transform.position.y)
             {
 
                 speed3 = -2;
@@ -442,7 +442,8 @@ public class EnemyController : MonoBehaviour
        
         // Keeps the prefab's x and y and places the enemy 300 to 699 units ahead in z, since the
         // int Range excludes its top value.
-        Instantiate(enemy1Prefab, new Vector3(enemy1Prefab.transform.position.x, enemy1Prefab.transform.position.y, PlayerPosition.z + UnityEngine.Random.Range(300, 700)), transform.rotation);
+        smallEnemy1Position = new Vector3(enemy1Prefab.transform.position.x, enemy1Prefab.transform.position.y, PlayerPosition.z + UnityEngine.Random.Range(300, 700));
+        Instantiate(enemy1Prefab, smallEnemy1Position, transform.rotation);
 
 
     }
@@ -452,7 +453,8 @@ public class EnemyController : MonoBehaviour
 
         yield return new WaitForSeconds(time);
 
-        Instantiate(enemy2Prefab, new Vector3(enemy2Prefab.transform.position.x, enemy2Prefab.transform.position.y, PlayerPosition.z + UnityEngine.Random.Range(300, 500)), transform.rotation);
+        smallEnemy2Position = new Vector3(enemy2Prefab.transform.position.x, enemy2Prefab.transform.position.y, PlayerPosition.z + UnityEngine.Random.Range(300, 500));
+        Instantiate(enemy2Prefab, smallEnemy2Position, transform.rotation);
 
     }
 
@@ -461,7 +463,8 @@ public class EnemyController : MonoBehaviour
     {
         yield return new WaitForSeconds(time);
        
-        Instantiate(enemy3Prefab, new Vector3(enemy3Prefab.transform.position.x, enemy3Prefab.transform.position.y, PlayerPosition.z +UnityEngine.Random.Range(500, 700)), transform.rotation);
+        smallEnemy3Position = new Vector3(enemy3Prefab.transform.position.x, enemy3Prefab.transform.position.y, PlayerPosition.z +UnityEngine.Random.Range(500, 700));
+        Instantiate(enemy3Prefab, smallEnemy3Position, transform.rotation);
 
     }
 

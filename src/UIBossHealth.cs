@@ -12,7 +12,7 @@ public class UIBossHealth : MonoBehaviour {
     public static float currentHealthBar = 100;
     public float maxHealthBar;
     float healthBarWidth;
-    float divisionFactor;
+    float divisionFactor = 2.8f;
 
     void Start()
     {

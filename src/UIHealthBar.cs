@@ -18,7 +18,7 @@ public class UIHealthBar : MonoBehaviour {
     public float maxBulletBar;
     float bulletBarWidth;
 
-    float divisionFactor;
+    float divisionFactor = 1.86f;
 
     void Start()
     {

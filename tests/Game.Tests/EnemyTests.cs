@@ -33,6 +33,20 @@ public class EnemyTests
     }
 
     [Fact]
+    public void DriftFollowsTheHeightOfTheLatestEnemy()
+    {
+        Play.Level("Level1", false);
+        GameObject prefab = Play.All<EnemyController>().Single().enemy1Prefab;
+        // The car hovers near y 0; enemy1 comes 2 s and 4 s after the start at 3 s.
+        prefab.transform.position = new Vector3(-8f, 30f, 0f);
+        Play.Seconds(5.5f);
+        Assert.Equal(2f, EnemyController.speed);
+        prefab.transform.position = new Vector3(-8f, -30f, 0f);
+        Play.Seconds(2f);
+        Assert.Equal(-2f, EnemyController.speed);
+    }
+
+    [Fact]
     public void BossComesAfterAbout154SecondsWithTheCarStoppedAndSteersAgainstIt()
     {
         GameObject car = Play.Level("Level1", false);
