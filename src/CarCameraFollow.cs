@@ -49,14 +49,11 @@ public class CarCameraFollow : MonoBehaviour {
 
     void FixedUpdate()
     {
-        Vector3 tempRotation = rotationVector;
-        tempRotation.y = car.eulerAngles.y;
-        rotationVector = tempRotation;
+        rotationVector.y = car.eulerAngles.y;
 
       //kung may boss nagbabago yung F.O.V of camera
         if(EnemyController.bossCameraFOV)
         {
-            float acc = car.GetComponent<Rigidbody>().velocity.magnitude;
             // During a boss fight the FOV is fixed at defaultFOV + 30, which is 90 by default.
             // Otherwise it widens with speed: at 40 m/s, 60 + 40 * 0.5 = 80.
             GetComponent<Camera>().fieldOfView = defaultFOV + 30;
