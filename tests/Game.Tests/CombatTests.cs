@@ -1,4 +1,4 @@
-// Jobs 9 to 13: the player's weapons, enemy hits, damage and game over, the boss fight and win, and
+// The player's weapons, enemy hits, damage and game over, the boss fight and win, and
 // pickups, with the tables by level that they rest on. Each test plays in a level scene whose
 // countdown is held, so that nothing else spawns.
 using System.Linq;

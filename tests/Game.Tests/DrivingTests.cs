@@ -1,4 +1,4 @@
-// Jobs 5 and 6: the hover car and the cameras.
+// The hover car and the cameras.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 8: enemy waves, the boss and the enemy guns.
+// Enemy waves, the boss and the enemy guns.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 14 and 15: the HUD and the pause button.
+// The HUD and the pause button.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Jobs 1 to 4: car selection, the preview turntable, the loading screen and the level start.
+// Car selection, the preview turntable, the loading screen and the level start.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 7: the endless track.
+// The endless track.
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
