@@ -2,7 +2,7 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 
 /// <summary>
-/// Banner ad on the AdmobObject: CarSelection creates it at Start and shows it on leaving.
+/// Banner ad on the AdmobObject: CarSelection creates and shows it at Start, and shows it on leaving.
 /// </summary>
 public class GoogleMobileAdsDemoScript : MonoBehaviour {
 
